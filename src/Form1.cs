@@ -62,7 +62,6 @@ namespace RacunProsim
             string filePath = Path.Combine(dir, "index.html");
             await webView21.EnsureCoreWebView2Async(null);
             webView21.CoreWebView2.Navigate("file:///" + filePath.Replace("\\", "/"));
-            webView21.CoreWebView2.ShowPrintUI();
 
             OdprtaDatoteka = null;
             if (filenameOpenWith?.EndsWith(".jsonracun")==true)
@@ -174,7 +173,6 @@ namespace RacunProsim
         {
             akcija = Akcija.Natisni;
             webView21.CoreWebView2.PostWebMessageAsString("pripravi");
-            sprememba = false;
         }
 
         private void toolStripButton2_Click(object sender, EventArgs e)
