@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ZXing;
 using ZXing.QrCode;
@@ -61,12 +62,16 @@ namespace RacunProsim
             string dir = Directory.GetParent(Assembly.GetEntryAssembly().Location).FullName;
             string filePath = Path.Combine(dir, "index.html");
             await webView21.EnsureCoreWebView2Async(null);
+            var nalozeno = new TaskCompletionSource<bool>();
+            webView21.CoreWebView2.NavigationCompleted += (s, a) => nalozeno.TrySetResult(true);
             webView21.CoreWebView2.Navigate("file:///" + filePath.Replace("\\", "/"));
+            await nalozeno.Task;
 
             OdprtaDatoteka = null;
             if (filenameOpenWith?.EndsWith(".jsonracun")==true)
             {
                 webView21.CoreWebView2.PostWebMessageAsString(File.ReadAllText(filenameOpenWith));
+                OdprtaDatoteka = filenameOpenWith;
             }
         }
 

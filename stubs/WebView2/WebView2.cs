@@ -1,10 +1,11 @@
 // Stand-in for the Microsoft.Web.WebView2 package, built off Windows where its runtime does not run.
 // It renders no page: it keeps the address and the messages Form1 sends, writes each to the console,
-// prints nothing, and PostFromPage lets a test play the page.
+// says when the (empty) page has loaded, prints nothing, and PostFromPage lets a test play the page.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Web.WebView2.Core;
@@ -43,11 +44,18 @@ namespace Microsoft.Web.WebView2.Core
     {
         public string Source { get; private set; }
         public List<string> Messages { get; } = new List<string>();
+        public event EventHandler<CoreWebView2NavigationCompletedEventArgs> NavigationCompleted;
 
+        // as with the real control, the page has loaded only once the message loop runs again
         public void Navigate(string uri)
         {
             Source = uri;
             Console.WriteLine("Navigate " + uri);
+            SynchronizationContext.Current.Post(_ =>
+            {
+                Console.WriteLine("NavigationCompleted");
+                NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs());
+            }, null);
         }
 
         public void PostWebMessageAsString(string message)
@@ -60,6 +68,8 @@ namespace Microsoft.Web.WebView2.Core
 
         public Task<bool> PrintToPdfAsync(string path, object printSettings) => Task.FromResult(false);
     }
+
+    public class CoreWebView2NavigationCompletedEventArgs : EventArgs { }
 
     public class CoreWebView2WebMessageReceivedEventArgs : EventArgs
     {

@@ -51,6 +51,7 @@ namespace RacunProsim.Tests
                 try
                 {
                     Assert.Equal("Navigate file:///" + Path.Combine(Path.GetDirectoryName(exe), "index.html"), program.StandardOutput.ReadLine());
+                    Assert.Equal("NavigationCompleted", program.StandardOutput.ReadLine());
                     Assert.Equal("PostWebMessageAsString {\"stevilka\":\"2026-7\"}", program.StandardOutput.ReadLine());
                 }
                 finally { program.Kill(); }
