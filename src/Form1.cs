@@ -225,8 +225,7 @@ namespace RacunProsim
             };
             barcodeWriter.Renderer = new ZXing.Rendering.BitmapRenderer();
             string upnqrv2 = text.PadRight(411);
-            Bitmap bitmap = barcodeWriter.Write(upnqrv2);
-
+            using (Bitmap bitmap = barcodeWriter.Write(upnqrv2))
             using (MemoryStream memory = new MemoryStream())
             {
                 bitmap.Save(memory, ImageFormat.Png);
