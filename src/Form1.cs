@@ -49,6 +49,8 @@ namespace RacunProsim
 
         Akcija? akcija = null;
         string spremembaSuggestedName = "";
+        string datotekaZaShranitev = null;
+        bool zapriPoShranitvi = false;
 
         public Form1(string filename)
         {
@@ -102,9 +104,10 @@ namespace RacunProsim
                     spremembaSuggestedName = message.Substring("sprememba:".Length);
                 sprememba = true;
             }
-        else if (OdprtaDatoteka!=null)
+        else if (datotekaZaShranitev!=null)
             {
-                File.WriteAllText(OdprtaDatoteka,message);
+                File.WriteAllText(datotekaZaShranitev,message);
+                if (zapriPoShranitvi) BeginInvoke((Action)Close);
             }
         }
 
@@ -170,6 +173,7 @@ namespace RacunProsim
                 }
                 OdprtaDatoteka = sfd.FileName;
             }
+            datotekaZaShranitev = OdprtaDatoteka;
             webView21.CoreWebView2.PostWebMessageAsString("shrani");
             sprememba = false;
         }
@@ -197,6 +201,7 @@ namespace RacunProsim
             if (sfd.ShowDialog() != DialogResult.OK) return;
 
             OdprtaDatoteka = sfd.FileName;
+            datotekaZaShranitev = OdprtaDatoteka;
             webView21.CoreWebView2.PostWebMessageAsString("shrani");
             sprememba = false;
         }
@@ -254,7 +259,11 @@ namespace RacunProsim
         private void Form1_DragDrop(object sender, DragEventArgs e)
         {
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+            CeJeSpremembaShrani();
             webView21.CoreWebView2.PostWebMessageAsString(File.ReadAllText(files[0]));
+            OdprtaDatoteka = files[0];
+            sprememba = false;
+            spremembaSuggestedName = "";
         }
 
         private void Form1_DragEnter(object sender, DragEventArgs e)
@@ -279,6 +288,8 @@ namespace RacunProsim
             }
 
             CeJeSpremembaShrani();
+            // po shranitvi se okno zapre, ko pride odgovor strani
+            if (!sprememba) e.Cancel = zapriPoShranitvi = true;
         }
     }
 }

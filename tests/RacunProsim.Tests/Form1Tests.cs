@@ -33,6 +33,20 @@ namespace RacunProsim.Tests
 
         CoreWebView2 Page => webView.CoreWebView2;
 
+        void Open(string file) =>
+            typeof(Form1).GetProperty("OdprtaDatoteka", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+
+        // answers Yes to each message box that the action shows
+        void AnswerYes(Action action)
+        {
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.DialogResult = DialogResult.Yes; };
+                timer.Start();
+                action();
+            }
+        }
+
         string TempFile(string text)
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jsonracun");
@@ -70,7 +84,7 @@ namespace RacunProsim.Tests
         public void SaveReply_IsWrittenToTheOpenFile_AndChangeMarksTheTitle()
         {
             var file = TempFile("");
-            typeof(Form1).GetProperty("OdprtaDatoteka", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+            Open(file);
 
             webView.PostFromPage("sprememba:2026-7");
             Assert.EndsWith(file + "*", form.Text);
@@ -78,8 +92,26 @@ namespace RacunProsim.Tests
             webView.PostFromPage("sprememba:");
             Assert.Equal("2026-7", Field<string>("spremembaSuggestedName"));
 
+            Click("btnShrani");
+            Assert.Equal("shrani", Page.Messages.Last());
             webView.PostFromPage("{\"stevilka\":\"2026-7\"}");
             Assert.Equal("{\"stevilka\":\"2026-7\"}", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void Closing_WithAChangeToSave_WaitsForThePageToWriteIt()
+        {
+            var file = TempFile("");
+            Open(file);
+            Assert.NotEqual(IntPtr.Zero, form.Handle); // the window, without Load
+            webView.PostFromPage("sprememba:1");
+            AnswerYes(form.Close);
+            Assert.Equal("shrani", Page.Messages.Last());
+            Assert.False(form.IsDisposed);
+            webView.PostFromPage("{\"stevilka\":\"1\"}");
+            Application.DoEvents();
+            Assert.Equal("{\"stevilka\":\"1\"}", File.ReadAllText(file));
+            Assert.True(form.IsDisposed);
         }
 
         [Fact]
@@ -121,8 +153,9 @@ namespace RacunProsim.Tests
         }
 
         [Fact]
-        public void DragAndDrop_AcceptsOneJsonracunAndPostsIt()
+        public void DragAndDrop_AcceptsOneJsonracunAndOpensIt_SavingTheOpenOneFirst()
         {
+            var open = TempFile("");
             var file = TempFile("{\"stevilka\":\"3\"}");
             foreach (var files in new[] { new[] { file, file }, new[] { Path.ChangeExtension(file, ".txt") } })
             {
@@ -133,8 +166,14 @@ namespace RacunProsim.Tests
             var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
             Raise("OnDragEnter", drop);
             Assert.Equal(DragDropEffects.Copy, drop.Effect);
-            Raise("OnDragDrop", drop);
-            Assert.Equal("{\"stevilka\":\"3\"}", Page.Messages.Last());
+            Open(open);
+            webView.PostFromPage("sprememba:2");
+            AnswerYes(() => Raise("OnDragDrop", drop));
+            Assert.Equal(new[] { "shrani", "{\"stevilka\":\"3\"}" }, Page.Messages);
+            Assert.EndsWith(file, form.Text);
+            webView.PostFromPage("{\"stevilka\":\"2\"}");
+            Assert.Equal("{\"stevilka\":\"2\"}", File.ReadAllText(open));
+            Assert.Equal("{\"stevilka\":\"3\"}", File.ReadAllText(file));
         }
     }
 }
