@@ -132,7 +132,7 @@ namespace RacunProsim
             this.btnShraniKot.Size = new System.Drawing.Size(81, 47);
             this.btnShraniKot.Text = "Shrani kot...";
             this.btnShraniKot.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnShraniKot.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.btnShraniKot.Click += new System.EventHandler(this.btnShraniKot_Click);
             // 
             // toolStripSeparator1
             // 
@@ -176,7 +176,7 @@ namespace RacunProsim
             this.btnShraniVPdf.Size = new System.Drawing.Size(85, 47);
             this.btnShraniVPdf.Text = "Shrani v PDF";
             this.btnShraniVPdf.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnShraniVPdf.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.btnShraniVPdf.Click += new System.EventHandler(this.btnShraniVPdf_Click);
             // 
             // btnVizitka
             // 

@@ -184,13 +184,13 @@ namespace RacunProsim
             webView21.CoreWebView2.PostWebMessageAsString("pripravi");
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void btnShraniVPdf_Click(object sender, EventArgs e)
         {
             akcija = Akcija.Shrani;
             webView21.CoreWebView2.PostWebMessageAsString("pripravi");
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void btnShraniKot_Click(object sender, EventArgs e)
         {
             var sfd = new SaveFileDialog();
             sfd.Filter = fileFilter;
