@@ -129,13 +129,13 @@ namespace RacunProsim
         private void btnOdpri_Click(object sender, EventArgs e)
         {
             CeJeSpremembaShrani();
-            var cofd = new OpenFileDialog();
-            cofd.DefaultExt = ".jsonracun";
-            cofd.Filter = fileFilter;
-            if (cofd.ShowDialog() == DialogResult.OK)
+            var ofd = new OpenFileDialog();
+            ofd.DefaultExt = ".jsonracun";
+            ofd.Filter = fileFilter;
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
-                webView21.CoreWebView2.PostWebMessageAsString(File.ReadAllText(cofd.FileName));
-                OdprtaDatoteka = cofd.FileName;
+                webView21.CoreWebView2.PostWebMessageAsString(File.ReadAllText(ofd.FileName));
+                OdprtaDatoteka = ofd.FileName;
                 sprememba = false;
                 spremembaSuggestedName = "";
             }
